@@ -36,9 +36,8 @@ namespace BelnoRio.Collections
         /// </summary>
         public int Pick()
         {
-            // When the next free link points at the tail of the data chain, the pool counts as
-            // full.
-            if (emptyQueue[emptystart] == dirtystart)     //如果空位不够了,影响虚拟内存容量的缘故；
+            // The free chain ends at the sentinel slot, so reaching it means no slot is free.
+            if (emptystart == emptyQueue.Length - 1)     //如果空位不够了,影响虚拟内存容量的缘故；
             {
                 return -1;
             }
@@ -60,10 +59,26 @@ namespace BelnoRio.Collections
                 return -1;
         }
 
+        /// <summary>
+        /// 将数据区元素归还空队. An index that is not taken is left as it is.
+        /// </summary>
         public void Release(int index)
         {
+            // The data chain starts at the sentinel slot; walk it to the slot before index.
+            int prev = emptyQueue.Length - 1;
             int i = 0;
-            while (i < size) i++;
+            while (i < size && emptyQueue[prev] != index)
+            {
+                prev = emptyQueue[prev];
+                i++;
+            }
+            if (i == size) return;
+
+            emptyQueue[prev] = emptyQueue[index];               //从数据区摘除
+            if (dirtystart == index) dirtystart = prev;
+            emptyQueue[index] = emptystart;                     //放回空队链表头
+            emptystart = index;
+            size--;
         }
     }
 }

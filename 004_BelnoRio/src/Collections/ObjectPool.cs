@@ -45,8 +45,8 @@ namespace BelnoRio.Collections
             // _createCount starts at minPoolSize. Each Get that finds the stack empty adds one
             // more.
             this._createCount=minPoolSize;
-            // Prefilling goes through Set, so at most maxPoolSize minus 1 objects are kept. Any
-            // extra ones are created and then dropped.
+            // Prefilling goes through Set, so at most maxPoolSize objects are kept. Any extra ones
+            // are created and then dropped.
             for (int i = 0; i < _createCount; i++)
                 Set(creator());
         }
@@ -94,9 +94,8 @@ namespace BelnoRio.Collections
         /// <returns>返回是否被缓存，当不被缓存时可以进行Dispose</returns>
         public bool Set(T args)
         {
-            // The increment reserves a slot before the push. The strict less-than means at most
-            // _poolSize minus 1 objects are held.
-            if (Interlocked.Increment(ref _currentSize) < _poolSize)    //栈中的对象不能超出硬限容量！
+            // The increment reserves a slot before the push, so at most _poolSize objects are held.
+            if (Interlocked.Increment(ref _currentSize) <= _poolSize)    //栈中的对象不能超出硬限容量！
             {
                 Interlocked.Increment(ref _recyleSuccessCount);
                 this._stack.Push(args);

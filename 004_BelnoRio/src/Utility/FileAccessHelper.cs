@@ -45,7 +45,7 @@ namespace BelnoRio.Utility
         }
 
         /// <summary>
-        /// 解压缩GZip文件,并解压到内存中
+        /// 解压缩GZip文件到dirPath目录, 文件名为源文件名去掉".gz"
         /// </summary>
         /// <param name="SourceZipName">源文件</param>
         /// <param name="dirPath">为只写了路径 根据前就保存的路径解压</param>
@@ -53,7 +53,10 @@ namespace BelnoRio.Utility
         {
             using (Stream zipStream = File.OpenRead(SourceZipName))
             {
-                using (Stream resultStream = new MemoryStream())
+                string fileName = Path.GetFileName(SourceZipName);
+                if (fileName.EndsWith(SuffixGZip)) fileName = fileName.Substring(0, fileName.Length - SuffixGZip.Length);
+                Directory.CreateDirectory(dirPath);
+                using (Stream resultStream = File.Create(Path.Combine(dirPath, fileName)))
                 {
 
                     using (GZipStream stream2 = new GZipStream(zipStream, CompressionMode.Decompress, true))
