@@ -26,12 +26,7 @@ namespace BelnoRio.Utility.Security
         /// </summary>
         public string Encrypting(string source, string key, string iv)
         {
-            using (SymmetricAlgorithm algorithm = CreateAlgorithm())
-            using (ICryptoTransform transform = algorithm.CreateEncryptor(ToBytes(key, algorithm.Key.Length), ToBytes(iv, algorithm.IV.Length)))
-            {
-                byte[] data = Encoding.UTF8.GetBytes(source);
-                return Convert.ToBase64String(transform.TransformFinalBlock(data, 0, data.Length));
-            }
+            return Convert.ToBase64String(Transform(Encoding.UTF8.GetBytes(source), key, iv, true));
         }
 
         /// <summary>
@@ -39,12 +34,7 @@ namespace BelnoRio.Utility.Security
         /// </summary>
         public string Decrypting(string source, string key, string iv)
         {
-            using (SymmetricAlgorithm algorithm = CreateAlgorithm())
-            using (ICryptoTransform transform = algorithm.CreateDecryptor(ToBytes(key, algorithm.Key.Length), ToBytes(iv, algorithm.IV.Length)))
-            {
-                byte[] data = Convert.FromBase64String(source);
-                return Encoding.UTF8.GetString(transform.TransformFinalBlock(data, 0, data.Length));
-            }
+            return Encoding.UTF8.GetString(Transform(Convert.FromBase64String(source), key, iv, false));
         }
 
         /// <summary>
@@ -61,6 +51,22 @@ namespace BelnoRio.Utility.Security
                     result.Append(b.ToStringFomart(EFormatString.X, 2));
                 }
                 return result.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Encrypts or decrypts data with key and iv made into bytes of the sizes the algorithm takes.
+        /// </summary>
+        private byte[] Transform(byte[] data, string key, string iv, bool encrypt)
+        {
+            using (SymmetricAlgorithm algorithm = CreateAlgorithm())
+            {
+                byte[] keyBytes = ToBytes(key, algorithm.Key.Length);
+                byte[] ivBytes = ToBytes(iv, algorithm.IV.Length);
+                using (ICryptoTransform transform = encrypt ? algorithm.CreateEncryptor(keyBytes, ivBytes) : algorithm.CreateDecryptor(keyBytes, ivBytes))
+                {
+                    return transform.TransformFinalBlock(data, 0, data.Length);
+                }
             }
         }
 
