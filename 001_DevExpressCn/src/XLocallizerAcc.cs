@@ -220,9 +220,9 @@ namespace DevExpress.Cn
                     return "向左";
 
                 case AccStringId.PopupElementIncName:
-                    return "向右";
-                case AccStringId.PopupElementIncRightName:
                     return "向上";
+                case AccStringId.PopupElementIncRightName:
+                    return "向右";
 
                 case AccStringId.PopupElementToggleName:
                     return "切换";
