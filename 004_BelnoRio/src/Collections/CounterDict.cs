@@ -17,8 +17,8 @@ namespace BelnoRio.Collections
     {
 
         /// <summary>
-        /// Live entries. Every read and write of this map except TryGetEntry and ContainsKey is
-        /// done under lock on this instance.
+        /// Live entries. Every read and write of this map, and of tempDict, is done under lock on
+        /// this instance.
         /// </summary>
         private readonly Dictionary<K, Entry> dict;
         private readonly ILog log;
@@ -168,7 +168,7 @@ namespace BelnoRio.Collections
                     {
                         if (tempDict == null)
                         {
-                            tempDict = new Dictionary<K, Entry>(Capacity / 10);
+                            tempDict = new Dictionary<K, Entry>(Capacity / 10, dict.Comparer);
                         }
                         // Keys written during a recycle are visible to readers through
                         // TryGetEntry, but ContainsKey does not see them.
@@ -180,7 +180,10 @@ namespace BelnoRio.Collections
 
         public bool ContainsKey(K key)
         {
-            return dict.ContainsKey(key);
+            lock (dict)
+            {
+                return dict.ContainsKey(key);
+            }
         }
         /// <summary>
         /// 回收计数最低的项
@@ -223,11 +226,11 @@ namespace BelnoRio.Collections
 
         bool TryGetEntry(K key, out Entry entry)
         {
-            // tempDict is copied to a local so a concurrent swap to null between the check and the
-            // lookup cannot throw.
-            var temp = tempDict;
-            return dict.TryGetValue(key, out entry) ||
-                (temp != null && temp.TryGetValue(key, out entry));
+            lock (dict)
+            {
+                return dict.TryGetValue(key, out entry) ||
+                    (tempDict != null && tempDict.TryGetValue(key, out entry));
+            }
         }
         public bool TryGetValue(K key, out V value)
         {
@@ -247,7 +250,8 @@ namespace BelnoRio.Collections
         {
             lock (dict)
             {
-                return dict.Remove(key);
+                // A key written while a recycle was pending is still in tempDict.
+                return dict.Remove(key) | (tempDict != null && tempDict.Remove(key));
             }
         }
         /// <summary>

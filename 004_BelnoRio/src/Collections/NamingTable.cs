@@ -22,11 +22,14 @@ namespace BelnoRio.Collections
         /// <returns>重复则返回false, 否则返回true</returns>
         public static bool Register(string name, T obj)
         {
-            // Each T has its own static table, so one name may be registered once per type. This
-            // unlocked check is a fast path; a null name throws here.
-            if (registerTable.ContainsKey(name))
+            // Each T has its own static table, so one name may be registered once per type. A null
+            // name throws here.
+            lock (registerTable)
             {
-                return false;
+                if (registerTable.ContainsKey(name))
+                {
+                    return false;
+                }
             }
             bool gotLock=false;
             try
@@ -79,9 +82,12 @@ namespace BelnoRio.Collections
         public static T Get(string name)
         {
             T t;
-            // Get takes no lock; an unknown name gives null.
-            if(registerTable.TryGetValue(name,out t))
-                return t;
+            // An unknown name gives null.
+            lock (registerTable)
+            {
+                if(registerTable.TryGetValue(name,out t))
+                    return t;
+            }
             return null;
         }
     }

@@ -98,13 +98,13 @@ namespace BelnoRio.Collections
                 CacheWrapper temp;
                 // A missing key gives default(V) without calling DefaultFunc; GetValue(key, true)
                 // loads it.
-                return dictionary.TryGetValue(key, out temp) ? temp.GetValue(key) : default(V);
+                return TryGetWrapper(key, out temp) ? temp.GetValue(key) : default(V);
             }
             set
             {
                 CacheWrapper temp;
-                // Unlocked fast path; the key is checked again under myLock before adding.
-                if (!dictionary.TryGetValue(key, out temp))
+                // The key is checked again under myLock before adding.
+                if (!TryGetWrapper(key, out temp))
                 {
                     bool needLock = false;
                     try
@@ -221,7 +221,7 @@ namespace BelnoRio.Collections
         public void EnforceRefresh(K k)
         {
             CacheWrapper temp;
-            if (dictionary.TryGetValue(k, out temp))
+            if (TryGetWrapper(k, out temp))
                 temp.EnforceRefresh();
         }
 
@@ -254,7 +254,7 @@ namespace BelnoRio.Collections
         public V GetValue(K key, bool isMust)
         {
             CacheWrapper temp;
-            if (dictionary.TryGetValue(key, out temp))
+            if (TryGetWrapper(key, out temp))
                 return temp.GetValue(key);
 
             // Creates a lazy entry whose value is loaded on the first read below.
@@ -293,7 +293,10 @@ namespace BelnoRio.Collections
         /// <returns></returns>
         public bool ContainsKey(K key)
         {
-            return dictionary.ContainsKey(key);
+            lock (myLock)
+            {
+                return dictionary.ContainsKey(key);
+            }
         }
 
         /// <summary>
@@ -306,7 +309,7 @@ namespace BelnoRio.Collections
             CacheWrapper temp;
             // A key already present throws ArgumentException, both here and in the check under the
             // lock.
-            if (!dictionary.TryGetValue(key, out temp))
+            if (!TryGetWrapper(key, out temp))
             {
                 bool needLock = false;
                 try
@@ -365,11 +368,22 @@ namespace BelnoRio.Collections
         public bool TryGetValue(K key, out V value)
         {
             CacheWrapper temp;
-            bool result = dictionary.TryGetValue(key, out temp);
+            bool result = TryGetWrapper(key, out temp);
             // Returns true for any existing key, even when the value given back is
             // DefaultBusyValue or the result of a failed load.
             value = result == false ? default(V) : temp.GetValue(key);
             return result;
+        }
+
+        /// <summary>
+        /// Looks the key up under myLock, since another thread may be adding or trimming.
+        /// </summary>
+        private bool TryGetWrapper(K key, out CacheWrapper temp)
+        {
+            lock (myLock)
+            {
+                return dictionary.TryGetValue(key, out temp);
+            }
         }
 
         private static readonly ILog myLog = LogManager.GetLogger("RecycleDicK_V");

@@ -36,21 +36,26 @@ namespace BelnoRio.Collections
             var xenum = x.GetEnumerator();
             var yenum = y.GetEnumerator();
 
-            while (xenum.MoveNext())//x有
+            // Both enumerators are disposed on every path, as in GetHashCode.
+            using (xenum as IDisposable)
+            using (yenum as IDisposable)
             {
-                if (yenum.MoveNext())//y有
+                while (xenum.MoveNext())//x有
                 {
-                    //如果不相等
-                    if (!xenum.Current.Equals(yenum.Current))
+                    if (yenum.MoveNext())//y有
+                    {
+                        //如果不相等
+                        if (!xenum.Current.Equals(yenum.Current))
+                            return false;
+                    }
+                    else//y无
+                    {
                         return false;
+                    }
                 }
-                else//y无
-                {
-                    return false;
-                }
+                //只有都没有下一项才行。
+                return !yenum.MoveNext();
             }
-            //只有都没有下一项才行。
-            return !yenum.MoveNext();
         }
 
         /// <summary>

@@ -12,6 +12,7 @@ namespace BelnoRio.Diagnose
     public class Diagnostor
     {
         private static Diagnostor defaultInstance;
+        private static readonly object defaultLock = new object();
 
         protected List<IDiagnosable> clients;
         private TimeSpan dozeTime;
@@ -53,6 +54,9 @@ namespace BelnoRio.Diagnose
         /// </summary>
         public static Diagnostor DefaultInstance 
         { get{
+          // Under the lock, so two first readers cannot each create and start an instance.
+          lock (defaultLock)
+          {
             if (defaultInstance == null)
             {
                 int dozeSeconds;
@@ -64,6 +68,7 @@ namespace BelnoRio.Diagnose
                 defaultInstance.Start();
             }
             return defaultInstance;
+          }
         } }
 
         /// <summary>
@@ -97,11 +102,14 @@ namespace BelnoRio.Diagnose
         {
             // A client can belong to only one diagnostor. NoticeBy marks the owner, and an owned
             // or already listed client gives false.
-            if (client.NoticeBy == null&&!clients.Contains(client))
+            lock (clients)
             {
-                client.NoticeBy = this;
-                clients.Add(client);
-                return true;
+                if (client.NoticeBy == null&&!clients.Contains(client))
+                {
+                    client.NoticeBy = this;
+                    clients.Add(client);
+                    return true;
+                }
             }
             return false;
         }
@@ -112,8 +120,11 @@ namespace BelnoRio.Diagnose
         /// <param name="client">客户端</param>
         public void RemoveClient(IDiagnosable client)
         {
-            // NoticeBy is left set, so the removed client cannot be added to any instance again.
-            clients.Remove(client);
+            // NoticeBy is cleared, so the removed client can be added to an instance again.
+            lock (clients)
+            {
+                if (clients.Remove(client)) client.NoticeBy = null;
+            }
         }
 
 
@@ -138,8 +149,12 @@ namespace BelnoRio.Diagnose
                         try
                         {
                             // Each client appends what it found to reports. An exception from one
-                            // client is logged and the rest still run.
-                            clients[i].Diagnose(reports);
+                            // client is logged and the rest still run. A client removed meanwhile
+                            // may leave i past the end.
+                            lock (clients)
+                            {
+                                if (i < clients.Count) clients[i].Diagnose(reports);
+                            }
                         }
                         catch (Exception timerE)
                         {

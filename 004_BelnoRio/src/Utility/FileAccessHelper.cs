@@ -113,7 +113,7 @@ namespace BelnoRio.Utility
         /// <param name="outbuf">需要保存的byte数组</param>
         public static void BytesToFile(string fileName, byte[] outbuf)
         {
-            using (FileStream fStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream fStream = new FileStream(fileName, FileMode.Create, FileAccess.Write))
             {
                 using (BinaryWriter bw = new BinaryWriter(fStream))
                 {

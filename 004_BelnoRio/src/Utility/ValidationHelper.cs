@@ -26,12 +26,12 @@ namespace BelnoRio.Utility
         /// <summary>
         /// 验证是不是座机.
         /// </summary>
-        private const string phone = @"\d{3}-\d{8}|\d{4}-\d{7}";
+        private const string phone = @"^(\d{3}-\d{8}|\d{4}-\d{7})$";
 
         /// <summary>
         /// 验证是不是url.
         /// </summary>
-        private const string url = @"[a-zA-z]+://[^\s]*";
+        private const string url = @"^[a-zA-Z]+://[^\s]*$";
 
         #endregion Fields
 
@@ -135,7 +135,7 @@ namespace BelnoRio.Utility
         /// <returns></returns>
         public static bool IsValidEmail(this string input)
         {
-            if (Regex.Match(input, @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*").Success) return true;
+            if (Regex.Match(input, @"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$").Success) return true;
             else return false;
         }
 
@@ -160,7 +160,7 @@ namespace BelnoRio.Utility
         /// <returns></returns>
         public static bool IsValidInternateUrl(this string input)
         {
-            if (Regex.Match(input, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?").Success) return true;
+            if (Regex.Match(input, @"^http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?$").Success) return true;
             else return false;
         }
 

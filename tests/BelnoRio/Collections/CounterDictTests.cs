@@ -59,6 +59,41 @@ namespace ProofsAndAlgorithms.Tests.BelnoRio.Collections
         }
 
         [Fact]
+        public void WritesWhileARecycleIsPendingUseTheComparerAndCanBeRemoved()
+        {
+            var dict = new CounterDict<string, string>(10, StringComparer.OrdinalIgnoreCase);
+            for (int i = 0; i < 10; i++)
+            {
+                dict["k" + i] = "v" + i;
+            }
+            var handed = new ManualResetEvent(false);
+            var release = new ManualResetEvent(false);
+            dict.CacheItemsRecycledHandler = items =>
+            {
+                handed.Set();
+                release.WaitOne(5000);
+            };
+            dict["k10"] = "v10";
+            Assert.True(handed.WaitOne(5000));
+            try
+            {
+                dict["Late"] = "first";
+                dict["LATE"] = "second";
+                string value;
+                Assert.True(dict.TryGetValue("late", out value));
+                Assert.Equal("second", value);
+
+                dict["Gone"] = "x";
+                Assert.True(dict.Remove("Gone"));
+                Assert.False(dict.TryGetValue("Gone", out value));
+            }
+            finally
+            {
+                release.Set();
+            }
+        }
+
+        [Fact]
         public void UnknownKeyWithoutHandlerAndSmallCapacityThrow()
         {
             var dict = new CounterDict<int, string>(10);

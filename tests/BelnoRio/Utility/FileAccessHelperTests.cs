@@ -40,6 +40,8 @@ namespace ProofsAndAlgorithms.Tests.BelnoRio.Utility
             string file = Path.Combine(dir, "b.bin");
             FileAccessHelper.BytesToFile(file, new byte[] { 1, 2, 3 });
             Assert.Equal(new byte[] { 1, 2, 3 }, FileAccessHelper.FileToBytes(file));
+            FileAccessHelper.BytesToFile(file, new byte[] { 4 });
+            Assert.Equal(new byte[] { 4 }, FileAccessHelper.FileToBytes(file));
 
             byte[] serialized = FileAccessHelper.BytesToImage(new[] { "x", "y" });
             Assert.Equal(new[] { "x", "y" }, FileAccessHelper.ImageToBytes(serialized));

@@ -31,14 +31,19 @@ namespace ProofsAndAlgorithms.Tests.BelnoRio.Utility
         {
             Assert.True("name@example.com".IsValidEmail());
             Assert.False("example.com".IsValidEmail());
+            Assert.False("<name@example.com>".IsValidEmail());
             Assert.True("https://example.com/a?b=1".IsValidInternateUrl());
             Assert.False("ftp://example.com".IsValidInternateUrl());
+            Assert.False("see https://example.com".IsValidInternateUrl());
             Assert.True(ValidationHelper.ValidUrl("ftp://example.com"));
             Assert.False(ValidationHelper.ValidUrl("example.com"));
+            Assert.False(ValidationHelper.ValidUrl("see ftp://example.com"));
+            Assert.False(ValidationHelper.ValidUrl("_://example.com"));
             Assert.True(ValidationHelper.ValidMobile("13812345678"));
             Assert.False(ValidationHelper.ValidMobile("12812345678"));
             Assert.True(ValidationHelper.ValidPhone("010-12345678"));
             Assert.False(ValidationHelper.ValidPhone("12345678"));
+            Assert.False(ValidationHelper.ValidPhone("010-123456789"));
             Assert.True(5.ValidRange(10, 1));
             Assert.False(11.ValidRange(10, 1));
             Assert.False(0.ValidRange(10, 1));
