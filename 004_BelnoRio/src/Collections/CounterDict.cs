@@ -118,7 +118,7 @@ namespace BelnoRio.Collections
                 {
                     // A null result from the handler is returned to the caller but not stored, so
                     // the handler runs again on the next miss.
-                    V value = (V)CacheMissedHandler(key);
+                    V value = CacheMissedHandler(key);
                     if (value != default(V))
                     {
                         this[key] = value;

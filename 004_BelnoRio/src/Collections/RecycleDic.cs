@@ -174,8 +174,7 @@ namespace BelnoRio.Collections
                 {
                     Monitor.Enter(myLock, ref needLock);
                     array.AddRange(
-                        dictionary.Select(keyValue => new {keyValue, temp = keyValue.Value})
-                            .Select(k => new CounterStru(k.keyValue.Key, k.temp.Counter, k.temp.LastGetTime)));
+                        dictionary.Select(keyValue => new CounterStru(keyValue.Key, keyValue.Value.Counter, keyValue.Value.LastGetTime)));
                 }
                 finally
                 {
@@ -317,7 +316,7 @@ namespace BelnoRio.Collections
                     Monitor.Enter(myLock, ref needLock);
                     if (!dictionary.TryGetValue(key, out temp))
                     {
-                        { temp = new CacheWrapper(this, value); }
+                        temp = new CacheWrapper(this, value);
                         
                         // This threshold uses >=, while the indexer setter and GetValue use >.
                         if (dictionary.Count >= recycleCapacity && !isClear)

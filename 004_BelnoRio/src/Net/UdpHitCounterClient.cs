@@ -59,9 +59,8 @@ namespace BelnoRio.Net
             // The message is built fresh for the given name with the same layout as the template;
             // a null name throws here.
             var dbBytes = Encoding.Default.GetBytes(dbname);
-            var messageTemp = new byte[5 + dbBytes.Length];
-            dbBytes.CopyTo(messageTemp, 5);
-            var b = messageTemp;
+            var b = new byte[5 + dbBytes.Length];
+            dbBytes.CopyTo(b, 5);
             b[0] = statId;
             BitConverter.GetBytes(itemId).CopyTo(b, 1);
             udpSender.Send(b);

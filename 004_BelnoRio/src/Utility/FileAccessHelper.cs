@@ -25,8 +25,6 @@ namespace BelnoRio.Utility
         {
             using (Stream sourceStream = File.OpenRead(SourceName))
             {
-                var len = ((int)sourceStream.Length);
-
                 byte[] buffer = new byte[sourceStream.Length];
                 int read = sourceStream.Read(buffer, 0, buffer.Length);
                 if (sourceStream.Length != read)
@@ -133,9 +131,7 @@ namespace BelnoRio.Utility
             using (MemoryStream stream = new MemoryStream(bytes, 0, bytes.Length))
             {
                 BinaryFormatter binFormatter = new BinaryFormatter();
-                object aa = binFormatter.Deserialize(stream);
-
-                return aa;
+                return binFormatter.Deserialize(stream);
             }
         }
 

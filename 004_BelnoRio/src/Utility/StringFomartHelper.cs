@@ -52,13 +52,13 @@ namespace BelnoRio.Utility
                     retStr = dt.ToString("D", DateTimeFormatInfo.InvariantInfo);
                     break;
                 case EFormatDateTime.Cww_MM_dd_yyyy:
-                    retStr = dt.GetDateTimeFormats('D')[2].ToString();
+                    retStr = dt.GetDateTimeFormats('D')[2];
                     break;
                 case EFormatDateTime.Cww_MM1dd2yyyy3:
-                    retStr = dt.GetDateTimeFormats('D')[3].ToString();
+                    retStr = dt.GetDateTimeFormats('D')[3];
                     break;
                 case EFormatDateTime.Eww9dd_MM_yyyy_HH8mm8ss:
-                    retStr = dt.GetDateTimeFormats('R')[0].ToString();
+                    retStr = dt.GetDateTimeFormats('R')[0];
                     break;
                 default:
                     retStr = ToDataFomart(dt, String.Format("{0}", formatDateTime)
