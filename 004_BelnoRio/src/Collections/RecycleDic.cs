@@ -541,17 +541,17 @@ namespace BelnoRio.Collections
 
             public int CompareTo(CounterStru other)
             {
-                int num = Counter - other.Counter;
+                int counterDiff = Counter - other.Counter;
                 // Fewer reads sort first; for counters 3 and 7 the result is -4. Equal counts fall
                 // back to the older access.
-                return num == 0 ? LastGetTime.CompareTo(other.LastGetTime) : num;
+                return counterDiff == 0 ? LastGetTime.CompareTo(other.LastGetTime) : counterDiff;
             }
 
             public static int CompareTo(CounterStru self, CounterStru other)
             {
                 // Age first, used for LRU order, with ties broken by the read count.
-                int num = self.LastGetTime.CompareTo(other.LastGetTime);
-                return num == 0 ? self.Counter - other.Counter : num;
+                int ageOrder = self.LastGetTime.CompareTo(other.LastGetTime);
+                return ageOrder == 0 ? self.Counter - other.Counter : ageOrder;
             }
         }
     }

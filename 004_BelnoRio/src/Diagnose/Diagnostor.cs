@@ -156,9 +156,9 @@ namespace BelnoRio.Diagnose
                                 if (i < clients.Count) clients[i].Diagnose(reports);
                             }
                         }
-                        catch (Exception timerE)
+                        catch (Exception clientError)
                         {
-                            LogManager.GetLogger(GetType().ToString()).Warn("守护线程在遍历期间遇到异常中止", timerE);
+                            LogManager.GetLogger(GetType().ToString()).Warn("守护线程在遍历期间遇到异常中止", clientError);
                         }
                         // A 5 ms pause between clients spreads the work over the round.
                         Thread.Sleep(5);
@@ -166,15 +166,15 @@ namespace BelnoRio.Diagnose
                     if (reports.Count > 0)
                     {
                         var log = LogManager.GetLogger(GetType().ToString());
-                        foreach (var timerE in reports)
+                        foreach (var report in reports)
                         {
-                            log.Warn("守护线程发现异常线程", timerE);
+                            log.Warn("守护线程发现异常线程", report);
                         }
                     }
                 }
-                catch(Exception timerE2)
+                catch(Exception roundError)
                 {
-                    LogManager.GetLogger(GetType().ToString()).Warn("守护线程运行期间出现异常", timerE2);
+                    LogManager.GetLogger(GetType().ToString()).Warn("守护线程运行期间出现异常", roundError);
                 }
           }
         }

@@ -33,7 +33,7 @@ namespace BelnoRio.Net
         /// Receive overwrites this endpoint with the sender's address. StartWithIp then reads it
         /// back.
         /// </summary>
-        private IPEndPoint localEP = new IPEndPoint(IPAddress.Any, 0);
+        private IPEndPoint remoteEP = new IPEndPoint(IPAddress.Any, 0);
 
         private MessageFormat format=MessageFormat.BodyOnly;
 
@@ -124,14 +124,14 @@ namespace BelnoRio.Net
         protected override bool RelaxAfterExecution()
         {
             // This blocks until a datagram arrives.
-            var buf = udpClient.Receive(ref localEP);
+            var buf = udpClient.Receive(ref remoteEP);
             if (Format == MessageFormat.StartWithIp)
             {
                 var tmp = buf;
                 // Four bytes are prepended for the source address, which fits only IPv4. An IPv6
                 // sender's 16 address bytes would not fit and the copy throws.
                 buf = new byte[buf.Length + 4];
-                localEP.Address.GetAddressBytes().CopyTo(buf, 0);
+                remoteEP.Address.GetAddressBytes().CopyTo(buf, 0);
                 tmp.CopyTo(buf, 4);
             }
 

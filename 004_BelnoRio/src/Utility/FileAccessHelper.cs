@@ -32,11 +32,11 @@ namespace BelnoRio.Utility
 
                 using (Stream destStream = File.Create(SaveZipName))
                 {
-                    using (GZipStream stream2 = new GZipStream(destStream, CompressionMode.Compress))
+                    using (GZipStream gzipStream = new GZipStream(destStream, CompressionMode.Compress))
                     {
-                        stream2.Write(BitConverter.GetBytes(sourceStream.Length), 0, 4);
+                        gzipStream.Write(BitConverter.GetBytes(sourceStream.Length), 0, 4);
 
-                        stream2.Write(buffer, 0, buffer.Length);
+                        gzipStream.Write(buffer, 0, buffer.Length);
                     }
                 }
             }
@@ -57,10 +57,10 @@ namespace BelnoRio.Utility
                 using (Stream resultStream = File.Create(Path.Combine(dirPath, fileName)))
                 {
 
-                    using (GZipStream stream2 = new GZipStream(zipStream, CompressionMode.Decompress, true))
+                    using (GZipStream gzipStream = new GZipStream(zipStream, CompressionMode.Decompress, true))
                     {
                         byte[] buffer = new byte[4];
-                        if (stream2.Read(buffer, 0, 4) == 0) throw new FieldAccessException("file is not exist stream");
+                        if (gzipStream.Read(buffer, 0, 4) == 0) throw new FieldAccessException("file is not exist stream");
                         var sLength = 0;
                         try
                         {
@@ -72,7 +72,7 @@ namespace BelnoRio.Utility
                         }
                         byte[] buffer2 = new byte[sLength + 4];
                         int read;
-                        while ((read = stream2.Read(buffer2, 4, sLength)) != 0)
+                        while ((read = gzipStream.Read(buffer2, 4, sLength)) != 0)
                         {
                             resultStream.Write(buffer2, 4, read);
                         }
