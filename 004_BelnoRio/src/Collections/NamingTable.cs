@@ -22,21 +22,13 @@ namespace BelnoRio.Collections
         /// <returns>重复则返回false, 否则返回true</returns>
         public static bool Register(string name, T obj)
         {
-            // Each T has its own static table, so one name may be registered once per type. A null
-            // name throws here.
-            lock (registerTable)
-            {
-                if (registerTable.ContainsKey(name))
-                {
-                    return false;
-                }
-            }
+            // Each T has its own static table, so one name may be registered once per type.
             bool gotLock=false;
             try
             {
                 Monitor.Enter(registerTable, ref gotLock);
-                // Checked again under the lock, since another thread may have added the name after
-                // the first check.
+                // Checked under the lock, so two threads cannot both add the name. A null name
+                // throws here.
                 if (registerTable.ContainsKey(name))
                 {
                     return false;

@@ -103,32 +103,28 @@ namespace BelnoRio.Collections
             set
             {
                 CacheWrapper temp;
-                // The key is checked again under myLock before adding.
-                if (!TryGetWrapper(key, out temp))
+                bool needLock = false;
+                try
                 {
-                    bool needLock = false;
-                    try
+                    Monitor.Enter(myLock, ref needLock);
+                    if (!dictionary.TryGetValue(key, out temp))
                     {
-                        Monitor.Enter(myLock, ref needLock);
-                        if (!dictionary.TryGetValue(key, out temp))
-                        {
-                            temp = new CacheWrapper(this,value);
+                        temp = new CacheWrapper(this,value);
 
-                            // A trim is queued once more than recycleCapacity entries exist, and
-                            // the new entry is still added. isClear avoids queueing repeats, and
-                            // ClearDic checks it again under timerLock.
-                            if (dictionary.Count > recycleCapacity && !isClear)
-                            {
-                                ThreadPool.UnsafeQueueUserWorkItem(ob => ClearDic(), null);
-                            }
-                            dictionary.Add(key, temp);
-                            return;
+                        // A trim is queued once more than recycleCapacity entries exist, and
+                        // the new entry is still added. isClear avoids queueing repeats, and
+                        // ClearDic checks it again under timerLock.
+                        if (dictionary.Count > recycleCapacity && !isClear)
+                        {
+                            ThreadPool.UnsafeQueueUserWorkItem(ob => ClearDic(), null);
                         }
+                        dictionary.Add(key, temp);
+                        return;
                     }
-                    finally
-                    {
-                        if (needLock) Monitor.Exit(myLock);
-                    }
+                }
+                finally
+                {
+                    if (needLock) Monitor.Exit(myLock);
                 }
                 // For an existing key, the value is replaced and marked loaded.
                 temp.EnforceRefresh(value);
@@ -306,37 +302,31 @@ namespace BelnoRio.Collections
         public void Add(K key, V value)
         {
             CacheWrapper temp;
-            // A key already present throws ArgumentException, both here and in the check under the
-            // lock.
-            if (!TryGetWrapper(key, out temp))
+            // A key already present throws ArgumentException.
+            bool needLock = false;
+            try
             {
-                bool needLock = false;
-                try
+                Monitor.Enter(myLock, ref needLock);
+                if (!dictionary.TryGetValue(key, out temp))
                 {
-                    Monitor.Enter(myLock, ref needLock);
-                    if (!dictionary.TryGetValue(key, out temp))
+                    temp = new CacheWrapper(this, value);
+                    
+                    // This threshold uses >=, while the indexer setter and GetValue use >.
+                    if (dictionary.Count >= recycleCapacity && !isClear)
                     {
-                        temp = new CacheWrapper(this, value);
-                        
-                        // This threshold uses >=, while the indexer setter and GetValue use >.
-                        if (dictionary.Count >= recycleCapacity && !isClear)
-                        {
-                            ThreadPool.UnsafeQueueUserWorkItem(ob => ClearDic(), null);
-                        }
-
-                        dictionary.Add(key, temp);
-
+                        ThreadPool.UnsafeQueueUserWorkItem(ob => ClearDic(), null);
                     }
-                    else
-                        throw new ArgumentException("对不起,已经存在该key");
+
+                    dictionary.Add(key, temp);
+
                 }
-                finally
-                {
-                    if (needLock) Monitor.Exit(myLock);
-                }
+                else
+                    throw new ArgumentException("对不起,已经存在该key");
             }
-            else
-                throw new ArgumentException("对不起,已经存在该key");
+            finally
+            {
+                if (needLock) Monitor.Exit(myLock);
+            }
         }
 
         /// <summary>
